@@ -28,7 +28,7 @@ namespace SwitchControl
         /// <summary>
         /// 控件缩略图。
         /// </summary>
-        public Texture2D ThumbnailTexture => ResourceLoader.GetThumbnail("ImageControl");
+        public Texture2D ThumbnailTexture => ResourceLoader.GetThumbnail(Thumbnail);
         /// <summary>
         /// 工具的简要描述。
         /// </summary>

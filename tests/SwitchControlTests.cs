@@ -19,6 +19,8 @@ namespace SwitchControl.Tests
         [Fact]
         public void CatalogTypeResolvesFactoryThatCreatesSwitchOnItsToggle()
         {
+            var info = Container.ResolveKeyed<IControlInfo>("SwitchControlInfo");
+            Assert.Equal(info.Thumbnail, info.ThumbnailTexture.name);
             var control = (SwitchControl)Factory().Create();
             Assert.Same(control.gameObject.GetComponent<UnityToggle.UnityToggle>(), control.UnityToggle);
             Assert.True(control.UnityToggle.Label.IsInternalControl);
