@@ -21,17 +21,17 @@ namespace SwitchControl
 
         /// <summary>
         /// Target must carry a SwitchControl whose UnityToggle has already been set by the factory;
-        /// otherwise renderer or its toggle is null.
+        /// otherwise the control or its toggle is null.
         /// </summary>
         protected override void OnApply(GameObject target)
         {
             if (target == null) throw new ArgumentNullException("target");
             // The selectable suite uses empty identifiers for every state, so the on/off look
             // comes only from the background and checkmark images.
-            var renderer = target.GetComponent<SwitchControl>();
+            var control = target.GetComponent<SwitchControl>();
             
             // 设置切换配合
-            RegisterAsSkin(renderer.UnityToggle.gameObject, new SelectableSkinSuite(renderer.UnityToggle.ControlSelectable)
+            RegisterAsSkin(control.UnityToggle.gameObject, new SelectableSkinSuite(control.UnityToggle.ControlSelectable)
             {
                 DefaultIdentifier = string.Empty,
                 Highlight = string.Empty,
@@ -40,7 +40,7 @@ namespace SwitchControl
             });
             
             // 设置未选择的皮肤
-            RegisterAsSkin(renderer.UnityToggle.BackgroundImageControl, "ImageSource", new NAssetsDatabase.AssetSprite()
+            RegisterAsSkin(control.UnityToggle.BackgroundImageControl, "ImageSource", new NAssetsDatabase.AssetSprite()
             {
                 Category = NAssetsDatabase.Category.Pack,
                 PackIdentifier = DefaultIdentifier,
@@ -48,7 +48,7 @@ namespace SwitchControl
             });
             
             // 设置选中皮肤
-            RegisterAsSkin(renderer.UnityToggle.CheckmarkImageControl, "ImageSource", new NAssetsDatabase.AssetSprite()
+            RegisterAsSkin(control.UnityToggle.CheckmarkImageControl, "ImageSource", new NAssetsDatabase.AssetSprite()
             {
                 Category = NAssetsDatabase.Category.Pack,
                 PackIdentifier = DefaultIdentifier,
