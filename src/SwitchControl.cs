@@ -7,9 +7,9 @@ namespace SwitchControl
     /// <summary>
     /// 开关控件
     /// </summary>
-    [RegisterAttribute(typeof(IControl), "SwitchControl")]
+    [Register(typeof(IControl), "SwitchControl")]
     [DefaultValueClass]
-    public class SwitchControl : global::Common._3dpControl.Control
+    public class SwitchControl : Control
     {
         /// <summary>
         /// Set by SwitchControlFactory.Mount after the toggle factory has mounted the same

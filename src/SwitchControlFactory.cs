@@ -7,12 +7,12 @@ using UnityEngine;
 
 namespace SwitchControl
 {
-    [RegisterAttribute(typeof(global::Common._3dpControl.IControlFactory), "SwitchControl")]
+    [Register(typeof(IControlFactory), "SwitchControl")]
     public class SwitchControlFactory : IControlFactory
     {
         public IControl Create()
         {
-            var creator = new global::OwnBuilt.UI.SwitchCreator();
+            var creator = new OwnBuilt.UI.SwitchCreator();
             var template = creator.Create();
             return Mount(template);
         }

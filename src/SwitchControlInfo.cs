@@ -7,9 +7,9 @@ namespace SwitchControl
     /// <summary>
     /// 工具描述信息
     /// </summary>
-    [ControlCatalogAttribute(Type = ControlCatalogAttribute.CatalogType.Toggle,
+    [ControlCatalog(Type = ControlCatalogAttribute.CatalogType.Toggle,
         controlType = ControlCatalogAttribute.ControlType.Normal)]
-    [RegisterAttribute(typeof(IControlInfo), "SwitchControlInfo")]
+    [Register(typeof(IControlInfo), "SwitchControlInfo")]
     public class SwitchControlInfo : IControlInfo
     {
         /// <summary>

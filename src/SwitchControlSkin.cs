@@ -4,14 +4,13 @@ using OwnBuilt.UI;
 using UICommon._3dpControl;
 using UICommon._3dpControl.ControlTransition;
 using UnityEngine;
-using GameObject = UnityEngine.GameObject;
 
 namespace SwitchControl
 {
     /// <summary>
     /// 开关皮肤
     /// </summary>
-    [RegisterAttribute(typeof(SkinSuiteBase), typeof(SwitchControl))]
+    [Register(typeof(SkinSuiteBase), typeof(SwitchControl))]
     public class SwitchControlSkin : SkinSuiteBase
     {
         /// <summary>
